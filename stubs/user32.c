@@ -22,13 +22,14 @@ static void *grab(void *arg)
     unsigned int mask = (key->fsModifiers & 1 ? Mod1Mask : 0) | (key->fsModifiers & 2 ? ControlMask : 0)
         | (key->fsModifiers & 4 ? ShiftMask : 0) | (key->fsModifiers & 8 ? Mod4Mask : 0);
     XGrabKey(display, XKeysymToKeycode(display, key->vk), mask, DefaultRootWindow(display), False, GrabModeAsync, GrabModeAsync);
+    Atom postMessage = XInternAtom(display, "_SWF_PostMessageAtom", False);
     XEvent event;
     for (;;) {
         XNextEvent(display, &event);
         if (event.type != KeyPress)
             continue;
         XEvent message = { .xclient = { .type = ClientMessage, .window = key->hWnd, .format = 32,
-            .message_type = XInternAtom(display, "_SWF_PostMessageAtom", False),
+            .message_type = postMessage,
             .data.l = { key->hWnd, WM_HOTKEY, key->id, key->vk << 16 | key->fsModifiers } } };
         XSendEvent(display, key->hWnd, False, NoEventMask, &message);
         XFlush(display);
